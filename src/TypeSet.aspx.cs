@@ -38,8 +38,8 @@ namespace ASP {
         protected void Bind(DataTable dt) {
             int pageP;
             int currentpag;
-            if (Request.Form["DropDownList1"] != null) {
-                currentpag = Convert.ToInt32(Request.Form["DropDownList1"]);
+            if (Request.Form[DropDownList1.UniqueID] != null) {
+                currentpag = Convert.ToInt32(Request.Form[DropDownList1.UniqueID]);
             }
             else {
                 currentpag = Convert.ToInt32(Request.QueryString["CurrentPage"]);
@@ -57,8 +57,8 @@ namespace ASP {
             if (Request.QueryString["txtPage"] != null && Request.QueryString["txtPage"] != "") {
                 pdsi.PageSize = Convert.ToInt32(Request.QueryString["txtPage"]);
             }
-            if (Request.Form["txtPage"] != null && Request.Form["txtPage"] != "") {
-                pdsi.PageSize = Convert.ToInt32(Request.Form["txtPage"]);
+            if (Request.Form[txtPage.UniqueID] != null && Request.Form[txtPage.UniqueID] != "") {
+                pdsi.PageSize = Convert.ToInt32(Request.Form[txtPage.UniqueID]);
             }
             pdsi.CurrentPageIndex = pageP - 1;
             if (pdt != null && pdsi.PageSize >= pdt.Rows.Count) {
