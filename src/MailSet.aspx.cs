@@ -22,6 +22,7 @@ namespace ASP {
                     if (mm != null) {
                         tbxUserName.Text = mm.FromName;
                         tbxUserMail.Text = mm.Remail;
+                        Type.SelectedValue = mm.Type.ToString();
                     }
                 }
             }
