@@ -26,7 +26,7 @@ namespace ASP {
                 int.TryParse(Request.QueryString["Type"], out typeId);
                 dt = bt.Sel("ID=" + typeId, "");
             }
-            mt.TypeName = tbxTypeName.Text.ToString().Trim();
+            mt.TypeName = tbxTypeName.Text.Trim();
             mt.ID = Convert.ToInt32(Request.QueryString["Type"]);
             if (dt != null && dt.Rows.Count > 0) {
                 if (bt.UpdateReceive(mt)) {
