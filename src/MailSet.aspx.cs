@@ -29,8 +29,7 @@ namespace ASP {
         }
         protected void bindtemp() {
             B_MailType bc = new B_MailType();
-            DataTable dt = new DataTable();
-            dt = bc.Sel();
+            DataTable dt = bc.Sel();
             Type.DataSource = dt;
             Type.DataTextField = "TypeName";
             Type.DataValueField = "ID";
