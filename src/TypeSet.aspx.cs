@@ -37,21 +37,17 @@ namespace ASP {
         }
         protected void Bind(DataTable dt) {
             int pageP;
-            int currentpag;
             if (Request.Form[DropDownList1.UniqueID] != null) {
-                currentpag = Convert.ToInt32(Request.Form[DropDownList1.UniqueID]);
+                pageP = Convert.ToInt32(Request.Form[DropDownList1.UniqueID]);
             }
             else {
-                currentpag = Convert.ToInt32(Request.QueryString["CurrentPage"]);
+                pageP = Convert.ToInt32(Request.QueryString["CurrentPage"]);
             }
-            pageP = currentpag;
             if (pageP <= 0) {//0表示第一页
                 pageP = 1;
             }
-            DataTable pdt = new DataTable();
-            pdt = dt;
             PagedDataSource pdsi = new PagedDataSource();
-            pdsi.DataSource = pdt.DefaultView;
+            pdsi.DataSource = dt.DefaultView;
             pdsi.AllowPaging = true;
             pdsi.PageSize = 20;
             if (Request.QueryString["txtPage"] != null && Request.QueryString["txtPage"] != "") {
@@ -61,19 +57,17 @@ namespace ASP {
                 pdsi.PageSize = Convert.ToInt32(Request.Form[txtPage.UniqueID]);
             }
             pdsi.CurrentPageIndex = pageP - 1;
-            if (pdt != null && pdsi.PageSize >= pdt.Rows.Count) {
+            if (dt != null && pdsi.PageSize >= dt.Rows.Count) {
                 pdsi.CurrentPageIndex = 0;
                 pageP = 1;
             }
 
             Repeater1.DataSource = pdsi;
             Repeater1.DataBind();
-            Allnum.Text = pdt.Rows.Count + "";
+            Allnum.Text = dt.Rows.Count + "";
             int rowcountt = pdsi.PageCount;//取得总页数
-            int currpage = pdsi.CurrentPageIndex;
             int pre = pageP - 1;
             int next = pageP + 1;
-            int pagess = rowcountt;
             if (rowcountt <= pageP) {
                 next = rowcountt;
                 Downpage.Enabled = false;
@@ -102,7 +96,7 @@ namespace ASP {
             else {
                 Downpage.Text = "下一页";
             }
-            Endpage.Text = "<a href=?Currentpage=" + pagess.ToString() + "&txtPage=" + pdsi.PageSize + "&type=" + Server.UrlEncode(Request["type"]) + ">尾页</a>";
+            Endpage.Text = "<a href=?Currentpage=" + rowcountt.ToString() + "&txtPage=" + pdsi.PageSize + "&type=" + Server.UrlEncode(Request["type"]) + ">尾页</a>";
             Nowpage.Text = pageP.ToString();
             PageSize.Text = rowcountt.ToString();
             txtPage.Text = pdsi.PageSize.ToString();
