@@ -65,11 +65,11 @@ namespace ASP {
             Repeater1.DataSource = pdsi;
             Repeater1.DataBind();
             Allnum.Text = dt.Rows.Count + "";
-            int rowcountt = pdsi.PageCount;//取得总页数
+            int pageCount = pdsi.PageCount;//取得总页数
             int pre = pageP - 1;
             int next = pageP + 1;
-            if (rowcountt <= pageP) {
-                next = rowcountt;
+            if (pageCount <= pageP) {
+                next = pageCount;
                 Downpage.Enabled = false;
             }
             else {
@@ -96,13 +96,13 @@ namespace ASP {
             else {
                 Downpage.Text = "下一页";
             }
-            Endpage.Text = "<a href=?Currentpage=" + rowcountt.ToString() + "&txtPage=" + pdsi.PageSize + "&type=" + Server.UrlEncode(Request["type"]) + ">尾页</a>";
+            Endpage.Text = "<a href=?Currentpage=" + pageCount.ToString() + "&txtPage=" + pdsi.PageSize + "&type=" + Server.UrlEncode(Request["type"]) + ">尾页</a>";
             Nowpage.Text = pageP.ToString();
-            PageSize.Text = rowcountt.ToString();
+            PageSize.Text = pageCount.ToString();
             txtPage.Text = pdsi.PageSize.ToString();
 
             DropDownList1.Items.Clear();
-            for (int i = 1; i <= rowcountt; i++) {
+            for (int i = 1; i <= pageCount; i++) {
                 DropDownList1.Items.Add(i.ToString());
             }
             for (int i = 0; i < DropDownList1.Items.Count; i++) {
